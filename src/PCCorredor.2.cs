@@ -4,16 +4,11 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using GeneXus.Application;
-using GeneXus.Cache;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
-using GeneXus.Http.Server;
-using GeneXus.Http.Client;
 using GeneXus.Http;
-using GeneXus.Procedure;
 using GeneXus.Utils;
-using GeneXus.Rules;
 namespace GeneXus.Programs {
    public partial class pccorredor : GXWebComponent, System.Web.SessionState.IRequiresSessionState
    {
@@ -32,6 +27,17 @@ namespace GeneXus.Programs {
          // DateTime.MinValue stands for an empty date and is always allowed. Any other date must
          // be on or after 1753-01-01, and later dates are not capped. The same rule applies to
          // every date and time check below.
+         Valid_Corredorvigenciadesde( ) ;
+         Valid_Corredorvigenciahasta( ) ;
+         Valid_Corredorfechahoraregistro( ) ;
+         Valid_Corredorultimoacceso( ) ;
+         Valid_Corredorfechaaceptacionconvenio( ) ;
+         Valid_Corredorfechaenviobienvenida( ) ;
+         Valid_Corredorcorreocontacto( ) ;
+      }
+
+      protected void Valid_Corredorvigenciadesde( )
+      {
          if ( ! (DateTime.MinValue==A27CorredorVigenciaDesde) && ( A27CorredorVigenciaDesde < context.localUtil.YMDToD( 1753, 1, 1) ) )
          {
             GX_msglist.addItem("Campo Corredor Vigencia Desde fuera de rango", "OutOfRange", 1, "CORREDORVIGENCIADESDE");
@@ -39,6 +45,10 @@ namespace GeneXus.Programs {
             GX_FocusControl = edtCorredorVigenciaDesde_Internalname;
             AssignAttri(sPrefix, false, "GX_FocusControl", GX_FocusControl);
          }
+      }
+
+      protected void Valid_Corredorvigenciahasta( )
+      {
          if ( ! (DateTime.MinValue==A28CorredorVigenciaHasta) && ( A28CorredorVigenciaHasta < context.localUtil.YMDToD( 1753, 1, 1) ) )
          {
             GX_msglist.addItem("Campo Corredor Vigencia Hasta fuera de rango", "OutOfRange", 1, "CORREDORVIGENCIAHASTA");
@@ -46,6 +56,10 @@ namespace GeneXus.Programs {
             GX_FocusControl = edtCorredorVigenciaHasta_Internalname;
             AssignAttri(sPrefix, false, "GX_FocusControl", GX_FocusControl);
          }
+      }
+
+      protected void Valid_Corredorfechahoraregistro( )
+      {
          if ( ! (DateTime.MinValue==A30CorredorFechaHoraRegistro) && ( A30CorredorFechaHoraRegistro < context.localUtil.YMDHMSToT( 1753, 1, 1, 0, 0, 0) ) )
          {
             GX_msglist.addItem("Campo Corredor Fecha Hora Registro fuera de rango", "OutOfRange", 1, "CORREDORFECHAHORAREGISTRO");
@@ -53,6 +67,10 @@ namespace GeneXus.Programs {
             GX_FocusControl = edtCorredorFechaHoraRegistro_Internalname;
             AssignAttri(sPrefix, false, "GX_FocusControl", GX_FocusControl);
          }
+      }
+
+      protected void Valid_Corredorultimoacceso( )
+      {
          if ( ! (DateTime.MinValue==A165CorredorUltimoAcceso) && ( A165CorredorUltimoAcceso < context.localUtil.YMDHMSToT( 1753, 1, 1, 0, 0, 0) ) )
          {
             GX_msglist.addItem("Campo Corredor Ultimo Acceso fuera de rango", "OutOfRange", 1, "CORREDORULTIMOACCESO");
@@ -60,6 +78,10 @@ namespace GeneXus.Programs {
             GX_FocusControl = edtCorredorUltimoAcceso_Internalname;
             AssignAttri(sPrefix, false, "GX_FocusControl", GX_FocusControl);
          }
+      }
+
+      protected void Valid_Corredorfechaaceptacionconvenio( )
+      {
          if ( ! (DateTime.MinValue==A204CorredorFechaAceptacionConvenio) && ( A204CorredorFechaAceptacionConvenio < context.localUtil.YMDHMSToT( 1753, 1, 1, 0, 0, 0) ) )
          {
             GX_msglist.addItem("Campo Corredor Fecha Aceptacion Convenio fuera de rango", "OutOfRange", 1, "CORREDORFECHAACEPTACIONCONVENIO");
@@ -67,6 +89,10 @@ namespace GeneXus.Programs {
             GX_FocusControl = edtCorredorFechaAceptacionConvenio_Internalname;
             AssignAttri(sPrefix, false, "GX_FocusControl", GX_FocusControl);
          }
+      }
+
+      protected void Valid_Corredorfechaenviobienvenida( )
+      {
          if ( ! (DateTime.MinValue==A222CorredorFechaEnvioBienvenida) && ( A222CorredorFechaEnvioBienvenida < context.localUtil.YMDHMSToT( 1753, 1, 1, 0, 0, 0) ) )
          {
             GX_msglist.addItem("Campo Corredor Fecha Envio Bienvenida fuera de rango", "OutOfRange", 1, "CORREDORFECHAENVIOBIENVENIDA");
@@ -74,6 +100,10 @@ namespace GeneXus.Programs {
             GX_FocusControl = edtCorredorFechaEnvioBienvenida_Internalname;
             AssignAttri(sPrefix, false, "GX_FocusControl", GX_FocusControl);
          }
+      }
+
+      protected void Valid_Corredorcorreocontacto( )
+      {
          if ( ! ( ( GxRegex.IsMatch(A224CorredorCorreoContacto,"^((\\w+([-+.']\\w+)*@\\w+([-.]\\w+)*\\.\\w+([-.]\\w+)*)|(\\s*))$") ) || String.IsNullOrEmpty(StringUtil.RTrim( A224CorredorCorreoContacto)) ) )
          {
             GX_msglist.addItem("El valor de Corredor Correo Contacto no coincide con el patrón especificado", "OutOfRange", 1, "CORREDORCORREOCONTACTO");

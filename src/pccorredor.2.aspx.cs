@@ -1,15 +1,10 @@
 using GeneXus.Application;
-using GeneXus.Data.ADO;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Http;
-using GeneXus.Procedure;
 using GeneXus.Programs.wwpbaseobjects;
-using GeneXus.Storage;
 using GeneXus.Utils;
-using GeneXus.Web;
 using GeneXus.WebControls;
-using GeneXus.XMLSerialize;
 using System;
 using System.Web;
 using System.Web.SessionState;

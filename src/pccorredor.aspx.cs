@@ -1,5 +1,4 @@
 using GeneXus.Data;
-using GeneXus.Data.ADO;
 using GeneXus.Data.NTier;
 using GeneXus.Http;
 using GeneXus.Utils;

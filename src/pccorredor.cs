@@ -4,7 +4,6 @@ using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Encryption;
 using GeneXus.Http;
-using GeneXus.Procedure;
 using GeneXus.Utils;
 using GeneXus.Programs;
 namespace GeneXus.Programs
