@@ -12,7 +12,7 @@ service postgresql start >/dev/null
 sql() { su postgres -c "psql -tAc \"$1\""; }
 [ "$(sql "SELECT 1 FROM pg_roles WHERE rolname='pccorredor'")" = 1 ] || sql "CREATE USER pccorredor PASSWORD 'pccorredor'"
 [ "$(sql "SELECT 1 FROM pg_database WHERE datname='pccorredor'")" = 1 ] || sql "CREATE DATABASE pccorredor OWNER pccorredor"
-PGPASSWORD=pccorredor psql -h 127.0.0.1 -U pccorredor -d pccorredor -q -f src/pccorredor.sql
+PGPASSWORD=pccorredor PGOPTIONS=--client-min-messages=warning psql -h 127.0.0.1 -U pccorredor -d pccorredor -q -v ON_ERROR_STOP=1 -f src/pccorredor.sql
 pkill -f "fastcgi-mono-server4.exe /applications=/:$PWD/src/" || true
 nginx -s stop -c "$PWD/run/nginx.conf" 2>/dev/null || true
 sleep 1

@@ -19,7 +19,6 @@ namespace GeneXus.Http
       readonly Dictionary<string, string> eventMetadata = new Dictionary<string, string>( );
       string[] parms = new string[0];
       int nextPar;
-      bool jsOutput = true;
 
       public bool IsReusable => false;
 
@@ -100,9 +99,14 @@ namespace GeneXus.Http
 
       protected string Decrypt64( string value, string key ) => Crypto.Decrypt64( value, key );
 
-      protected void disableJsOutput( ) => jsOutput = false;
+      /* Only single-page-app requests switch the script output; this stand-in serves none. */
+      protected void disableJsOutput( )
+      {
+      }
 
-      protected void enableJsOutput( ) => jsOutput = true;
+      protected void enableJsOutput( )
+      {
+      }
 
       /* The page, or the return to the caller when the form asked for it and has one. */
       protected void flushBuffer( )
