@@ -36,8 +36,5 @@ http {
 CONF
 setsid nohup fastcgi-mono-server4 "/applications=/:$PWD/src/" "/socket=tcp:127.0.0.1:$FCGI_PORT" >run/fastcgi.log 2>&1 < /dev/null &
 nginx -c "$PWD/run/nginx.conf"
-for i in $(seq 60); do
-  curl -sf -o /dev/null "http://127.0.0.1:$PORT/pccorredor.aspx?INS,0" && break
-  sleep 1
-done
+curl -sf -o /dev/null --retry 60 --retry-delay 1 --retry-connrefused "http://127.0.0.1:$PORT/pccorredor.aspx?INS,0"
 echo "http://127.0.0.1:$PORT/pccorredor.aspx?INS,0"

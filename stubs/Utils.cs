@@ -155,7 +155,7 @@ namespace GeneXus.Utils
          }
       }
 
-      public static bool CheckEncryptedHash( string value, string hash, string key ) => !string.IsNullOrEmpty( key ) && GetEncryptedHash( value, key ) == hash;
+      public static bool CheckEncryptedHash( string value, string hash, string key ) => GetEncryptedHash( value, key ) == hash;
 
       public static void WriteLog( string text ) => Console.Error.WriteLine( DateTime.Now.ToString( "s" ) + " " + text );
 

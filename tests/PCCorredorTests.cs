@@ -106,6 +106,17 @@ public class SaveTests
    }
 
    [Fact]
+   public void AnUpdatedFormWithNoCallerSavesAgain()
+   {
+      Db.Broker(1215, "before");
+      var b = new Browser().Open("UPD,1215").Post("ENTER", ("CORREDORCODIGO", "first"));
+      Assert.Equal(new[] { ": Los datos se modificaron correctamente" }, b.Messages);
+      b.Post("ENTER", ("CORREDORCODIGO", "second"));
+      Assert.Equal(new[] { ": Los datos se modificaron correctamente" }, b.Messages);
+      Assert.Equal("second", Db.Codigo(1215));
+   }
+
+   [Fact]
    public void UpdateOfARowChangedSinceTheFormWasDrawnIsRefused()
    {
       Db.Broker(1205, "before");
