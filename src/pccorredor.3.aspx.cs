@@ -211,7 +211,7 @@ namespace GeneXus.Programs
          GxWebStd.gx_msg_list( context);
          ucDvpanel_tableattributes.SetProperty("Cls", Dvpanel_tableattributes_Cls);
          ucDvpanel_tableattributes.SetProperty("Title", Dvpanel_tableattributes_Title);
-         ucDvpanel_tableattributes.Render(context, "dvelop.gxbootstrap.panel_al", Dvpanel_tableattributes_Internalname, sPrefix+"DVPANEL_TABLEATTRIBUTESContainer");
+         ucDvpanel_tableattributes.Render(context, "DVPanel", Dvpanel_tableattributes_Internalname, sPrefix+"DVPANEL_TABLEATTRIBUTESContainer");
          GxWebStd.gx_single_line_edit( context, edtPCCorredorId_Internalname, "PCCorredor Id", StringUtil.LTrimStr( (decimal)(A31PCCorredorId), 10, 0), edtPCCorredorId_Enabled, "VALID_PCCORREDORID");
          GxWebStd.gx_single_line_edit( context, edtCorredorCodIdentificador_Internalname, "Corredor Cod Identificador", A24CorredorCodIdentificador, edtCorredorCodIdentificador_Enabled, "");
          GxWebStd.gx_single_line_edit( context, edtCorredorCodigo_Internalname, "Corredor Codigo", A25CorredorCodigo, edtCorredorCodigo_Enabled, "");

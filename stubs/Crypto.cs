@@ -1,4 +1,4 @@
-// Stand-in for the missing runtime (GeneXus.Encryption): the server key and the AES encryption of
+// Stand-in for the missing runtime: the server key and the AES encryption of
 // the session key that the GX_SESSION_ID cookie carries.
 using System;
 using System.Security.Cryptography;

@@ -1,4 +1,4 @@
-// Stand-in for the missing runtime (GeneXus.Data.NTier): the data store provider runs the SQL of a
+// Stand-in for the missing runtime: the data store provider runs the SQL of a
 // data store helper's cursors on PostgreSQL through Npgsql, in the request's transaction, and fills
 // the program's buffers. Status 0 is a row, 101 the end of the rows, 103 a row locked by another
 // transaction, 1 a duplicate key.

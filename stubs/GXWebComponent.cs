@@ -1,4 +1,4 @@
-// Stand-in for the missing runtime (GeneXus.Http): the base of a web component served as an ASP.NET
+// Stand-in for the missing runtime: the base of a web component served as an ASP.NET
 // page. It gives the request its context and its session-key cookie (GX_SESSION_ID), reads the URL
 // parameters and the posted fields, keeps the page that opened the form (its Referer on the first
 // request) and, at the end, either writes the page or sends the browser back to that caller.

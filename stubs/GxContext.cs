@@ -1,4 +1,4 @@
-// Stand-in for the missing runtime (GeneXus.Application): the context of one request: the ASP.NET
+// Stand-in for the missing runtime: the context of one request: the ASP.NET
 // request and session, the page's output, its messages, the message texts and the request's
 // PostgreSQL connection and transaction (connection strings in web.config, by data store name).
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the missing runtime (GeneXus.Utils): string, number and date helpers, the form hash,
+// Stand-in for the missing runtime: string, number and date helpers, the form hash,
 // the log, the message list and the base of the structured data types, with only the members that
 // the program calls. Dates on the page read and print day/month/year.
 using System;

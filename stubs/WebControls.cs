@@ -1,4 +1,4 @@
-// Stand-in for the missing runtime (GeneXus.WebControls): the form, the panel user control, the check
+// Stand-in for the missing runtime: the form, the panel user control, the check
 // box and the HTML of the controls a transaction form draws. A button posts the form with its event
 // in _EventName; an edit with a check posts the check's event when its value changes.
 using GeneXus.Application;
