@@ -32,7 +32,7 @@ namespace GeneXus.Http
       {
          context = new GxContext( httpContext );
          IsMain = true;
-         if ( Crypto.Decrypt64( context.GetCookie( "GX_SESSION_ID" ), Crypto.GetServerKey( ) ).Length == 0 )
+         if ( Decrypt64( context.GetCookie( "GX_SESSION_ID" ), Crypto.GetServerKey( ) ).Length == 0 )
          {
             HttpCookie cookie = new HttpCookie( "GX_SESSION_ID", Crypto.Encrypt64( Guid.NewGuid( ).ToString( "N" ), Crypto.GetServerKey( ) ) ) { HttpOnly = true };
             httpContext.Request.Cookies.Set( cookie );

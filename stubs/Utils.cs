@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -49,7 +50,7 @@ namespace GeneXus.Utils
    public class LocalUtil
    {
       static readonly string[] DateForms = { "d/M/yy", "d/M/yyyy" };
-      static readonly string[] TimeForms = { "", " H:m", " H:m:s", " H:m:s.FFFFFFF" };
+      static readonly string[] DateTimeForms = DateForms.SelectMany( d => new[] { "", " H:m", " H:m:s", " H:m:s.FFFFFFF" }.Select( t => d + t ) ).ToArray( );
 
       /* A blank date (blanks and separators only) is the empty date. */
       static bool Blank( string s ) => ( s ?? "" ).Trim( ' ', '/', ':' ).Length == 0;
@@ -61,15 +62,7 @@ namespace GeneXus.Utils
          {
             return true;
          }
-         List<string> forms = new List<string>( );
-         foreach ( string date in DateForms )
-         {
-            foreach ( string time in ( withTime ? TimeForms : new[] { "" } ) )
-            {
-               forms.Add( date + time );
-            }
-         }
-         return DateTime.TryParseExact( s.Trim( ), forms.ToArray( ), CultureInfo.InvariantCulture, DateTimeStyles.None, out d );
+         return DateTime.TryParseExact( s.Trim( ), withTime ? DateTimeForms : DateForms, CultureInfo.InvariantCulture, DateTimeStyles.None, out d );
       }
 
       /* Number text with thousands and decimal separators; text that is no number reads as -1, below
