@@ -51,6 +51,14 @@ namespace GeneXus.Utils
    {
       static readonly string[] DateForms = { "d/M/yy", "d/M/yyyy" };
       static readonly string[] DateTimeForms = DateForms.SelectMany( d => new[] { "", " H:m", " H:m:s", " H:m:s.FFFFFFF" }.Select( t => d + t ) ).ToArray( );
+      /* A two-digit year is read from fifty years back to forty-nine ahead of the current one. */
+      static readonly CultureInfo DateCulture = TwoDigitYears( (CultureInfo)CultureInfo.InvariantCulture.Clone( ) );
+
+      static CultureInfo TwoDigitYears( CultureInfo c )
+      {
+         c.DateTimeFormat.Calendar.TwoDigitYearMax = DateTime.Today.Year + 49;
+         return c;
+      }
 
       /* A blank date (blanks and separators only) is the empty date. */
       static bool Blank( string s ) => ( s ?? "" ).Trim( ' ', '/', ':' ).Length == 0;
@@ -62,7 +70,7 @@ namespace GeneXus.Utils
          {
             return true;
          }
-         return DateTime.TryParseExact( s.Trim( ), withTime ? DateTimeForms : DateForms, CultureInfo.InvariantCulture, DateTimeStyles.None, out d );
+         return DateTime.TryParseExact( s.Trim( ), withTime ? DateTimeForms : DateForms, DateCulture, DateTimeStyles.None, out d );
       }
 
       /* Number text with thousands and decimal separators; text that is no number reads as -1, below

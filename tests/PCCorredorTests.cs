@@ -117,6 +117,15 @@ public class SaveTests
    }
 
    [Fact]
+   public void ADatePast2029KeepsItsCenturyWhenSavedUnchanged()
+   {
+      Db.Broker(1216, "dates");
+      Db.Scalar("UPDATE PCCorredor SET CorredorVigenciaDesde = '2024-01-01', CorredorVigenciaHasta = '2040-06-30' WHERE PCCorredorId = 1216");
+      new Browser().Open("UPD,1216").Post("ENTER");
+      Assert.Equal("2024-01-01|2040-06-30", Db.Scalar("SELECT concat_ws('|', CorredorVigenciaDesde, CorredorVigenciaHasta) FROM PCCorredor WHERE PCCorredorId = 1216"));
+   }
+
+   [Fact]
    public void UpdateOfARowChangedSinceTheFormWasDrawnIsRefused()
    {
       Db.Broker(1205, "before");
