@@ -52,13 +52,7 @@ namespace GeneXus.Utils
       static readonly string[] DateForms = { "d/M/yy", "d/M/yyyy" };
       static readonly string[] DateTimeForms = DateForms.SelectMany( d => new[] { "", " H:m", " H:m:s", " H:m:s.FFFFFFF" }.Select( t => d + t ) ).ToArray( );
       /* A two-digit year is read from fifty years back to forty-nine ahead of the current one. */
-      static readonly CultureInfo DateCulture = TwoDigitYears( (CultureInfo)CultureInfo.InvariantCulture.Clone( ) );
-
-      static CultureInfo TwoDigitYears( CultureInfo c )
-      {
-         c.DateTimeFormat.Calendar.TwoDigitYearMax = DateTime.Today.Year + 49;
-         return c;
-      }
+      static readonly CultureInfo DateCulture = new CultureInfo( "" ) { DateTimeFormat = { Calendar = new GregorianCalendar { TwoDigitYearMax = DateTime.Today.Year + 49 } } };
 
       /* A blank date (blanks and separators only) is the empty date. */
       static bool Blank( string s ) => ( s ?? "" ).Trim( ' ', '/', ':' ).Length == 0;
@@ -105,11 +99,8 @@ namespace GeneXus.Utils
       /* "@!" upper-cases; other pictures leave the text as it is. */
       public string Format( string s, string picture ) => picture == "@!" ? ( s ?? "" ).ToUpperInvariant( ) : ( s ?? "" );
 
-      /* A date picture such as 99/99/99 or 99/99/9999: the width of its last group is the year's. */
-      public string Format( DateTime d, string picture )
-      {
-         return d == DateTime.MinValue ? "" : d.ToString( "dd/MM/" + new string( 'y', picture.Length - picture.LastIndexOf( '/' ) - 1 ), CultureInfo.InvariantCulture );
-      }
+      /* A date picture, 99/99/99 or 99/99/9999: a date of its length. */
+      public string Format( DateTime d, string picture ) => TToC( d, picture.Length, 0, 0, 0, "/", ":", " " );
 
       /* Date of dateLen characters (8 or 10), then a time of timeLen (5, 8 or 12, with milliseconds). */
       public string TToC( DateTime d, int dateLen, int timeLen, int hourFormat, int dateFormat, string dateSep, string timeSep, string sep )
