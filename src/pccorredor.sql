@@ -1,5 +1,6 @@
 -- PostgreSQL schema of the broker form: the PCCorredor table, and the three tables whose rows point
--- at a broker (the form refuses to delete a broker that one of them still names).
+-- at a broker (the form refuses to delete a broker that one of them still names). Date-times keep
+-- milliseconds, as the form shows and posts them back.
 CREATE TABLE IF NOT EXISTS PCCorredor (
   PCCorredorId BIGINT NOT NULL PRIMARY KEY,
   CorredorCodIdentificador VARCHAR,
@@ -8,14 +9,14 @@ CREATE TABLE IF NOT EXISTS PCCorredor (
   CorredorVigenciaDesde DATE,
   CorredorVigenciaHasta DATE,
   CorredorActivo BOOLEAN,
-  CorredorFechaHoraRegistro TIMESTAMP,
+  CorredorFechaHoraRegistro TIMESTAMP(3),
   CorredorCantidadAcceso INTEGER,
-  CorredorUltimoAcceso TIMESTAMP,
+  CorredorUltimoAcceso TIMESTAMP(3),
   CorredorAceptacionConvenio BOOLEAN,
-  CorredorFechaAceptacionConvenio TIMESTAMP,
+  CorredorFechaAceptacionConvenio TIMESTAMP(3),
   CorredorOtrosSistemas TEXT,
   CorredorToken VARCHAR,
-  CorredorFechaEnvioBienvenida TIMESTAMP,
+  CorredorFechaEnvioBienvenida TIMESTAMP(3),
   CorredorEnvioBienvenida BOOLEAN,
   CorredorCorreoContacto VARCHAR,
   CorredorTipo VARCHAR

@@ -50,7 +50,7 @@ namespace GeneXus.Utils
    public class LocalUtil
    {
       static readonly string[] DateForms = { "d/M/yy", "d/M/yyyy" };
-      static readonly string[] DateTimeForms = DateForms.SelectMany( d => new[] { "", " H:m", " H:m:s", " H:m:s.FFFFFFF" }.Select( t => d + t ) ).ToArray( );
+      static readonly string[] DateTimeForms = DateForms.SelectMany( d => new[] { "", " H:m", " H:m:s", " H:m:s.FFF" }.Select( t => d + t ) ).ToArray( );
       /* A two-digit year is read from fifty years back to forty-nine ahead of the current one. */
       static readonly CultureInfo DateCulture = new CultureInfo( "" ) { DateTimeFormat = { Calendar = new GregorianCalendar { TwoDigitYearMax = DateTime.Today.Year + 49 } } };
 

@@ -85,6 +85,7 @@ public class SaveTests
    [InlineData("CORREDORCANTIDADACCESO", "100000000", "Número no válido")]
    [InlineData("CORREDORVIGENCIADESDE", "32/01/2024", "Fecha no válida en Corredor Vigencia Desde")]
    [InlineData("CORREDORFECHAHORAREGISTRO", "01/02/2024 25:00", "Fecha u hora no válida en Corredor Fecha Hora Registro")]
+   [InlineData("CORREDORULTIMOACCESO", "01/02/2024 10:00:00.1234", "Fecha u hora no válida en Corredor Ultimo Acceso")]
    [InlineData("CORREDORVIGENCIAHASTA", "31/12/1752", "Campo Corredor Vigencia Hasta fuera de rango")]
    [InlineData("CORREDORFECHAENVIOBIENVENIDA", "31/12/1752 23:59", "Campo Corredor Fecha Envio Bienvenida fuera de rango")]
    [InlineData("CORREDORCORREOCONTACTO", "ana@", "El valor de Corredor Correo Contacto no coincide con el patrón especificado")]
@@ -123,6 +124,15 @@ public class SaveTests
       Db.Scalar("UPDATE PCCorredor SET CorredorVigenciaDesde = '2024-01-01', CorredorVigenciaHasta = '2040-06-30' WHERE PCCorredorId = 1216");
       new Browser().Open("UPD,1216").Post("ENTER");
       Assert.Equal("2024-01-01|2040-06-30", Db.Scalar("SELECT concat_ws('|', CorredorVigenciaDesde, CorredorVigenciaHasta) FROM PCCorredor WHERE PCCorredorId = 1216"));
+   }
+
+   [Fact]
+   public void ARowWhoseDateTimeHasMicrosecondsIsUpdated()
+   {
+      Db.Broker(1217, "before");
+      Db.Scalar("UPDATE PCCorredor SET CorredorUltimoAcceso = '2024-02-01 10:00:00.123456' WHERE PCCorredorId = 1217");
+      new Browser().Open("UPD,1217").Post("ENTER", ("CORREDORCODIGO", "after"));
+      Assert.Equal("after", Db.Codigo(1217));
    }
 
    [Fact]
