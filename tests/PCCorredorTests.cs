@@ -52,7 +52,7 @@ public class SaveTests
       ("CORREDORVIGENCIADESDE", "15/03/25"), ("CORREDORVIGENCIAHASTA", "31/12/2026"), ("CORREDORACTIVO", "true"),
       ("CORREDORFECHAHORAREGISTRO", "01/02/2024 10:20:30"), ("CORREDORCANTIDADACCESO", "7"),
       ("CORREDORULTIMOACCESO", "02/02/2024 08:00"), ("CORREDORACEPTACIONCONVENIO", "true"),
-      ("CORREDORFECHAACEPTACIONCONVENIO", "03/02/2024 09:15:00"), ("CORREDOROTROSSISTEMAS", "otros"),
+      ("CORREDORFECHAACEPTACIONCONVENIO", "03/02/2024 09:15:00"), ("CORREDOROTROSSISTEMAS", "SAP <ERP>"),
       ("CORREDORTOKEN", "tok"), ("CORREDORFECHAENVIOBIENVENIDA", "04/02/2024 11:00"),
       ("CORREDORENVIOBIENVENIDA", "true"), ("CORREDORCORREOCONTACTO", "ana@example.com"),
    };
@@ -66,7 +66,7 @@ public class SaveTests
       var b = new Browser().Open("INS,0", Browser.Caller);
       b.Post("ENTER", AllAttributes.Append(("PCCORREDORID", "1201")).ToArray());
       Assert.Equal(302, b.Status);
-      Assert.Equal("ID-1|C1|Ana Núñez|2025-03-15|2026-12-31|t|2024-02-01 10:20:30|7|2024-02-02 08:00:00|t|2024-02-03 09:15:00|otros|tok|2024-02-04 11:00:00|t|ana@example.com", Db.Scalar(Row, 1201L));
+      Assert.Equal("ID-1|C1|Ana Núñez|2025-03-15|2026-12-31|t|2024-02-01 10:20:30|7|2024-02-02 08:00:00|t|2024-02-03 09:15:00|SAP <ERP>|tok|2024-02-04 11:00:00|t|ana@example.com", Db.Scalar(Row, 1201L));
       b = new Browser().Open("INS,0").Post("ENTER", ("PCCORREDORID", "1201"), ("CORREDORCODIGO", "other"));
       Assert.Equal(new[] { ": Ya existe un registro con esa clave" }, b.Messages);
       Assert.Equal("C1", Db.Codigo(1201));
