@@ -161,11 +161,13 @@ public class SaveTests
       Assert.Equal("before", Db.Codigo(1206));
    }
 
-   [Fact]
-   public void UpdateOfARowDeletedSinceTheFormWasDrawnIsRefused()
+   [Theory]
+   [InlineData("UPD")]
+   [InlineData("DLT")]
+   public void UpdateOrDeleteOfARowDeletedSinceTheFormWasDrawnIsRefused(string mode)
    {
       Db.Broker(1207, "before");
-      var b = new Browser().Open("UPD,1207");
+      var b = new Browser().Open(mode + ",1207");
       Db.Gone(1207);
       b.Post("ENTER", ("CORREDORCODIGO", "after"));
       Assert.Equal(new[] { "PCCORREDORID: El registro fue eliminado por otro usuario" }, b.Messages);
