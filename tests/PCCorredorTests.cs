@@ -1,6 +1,6 @@
 using Xunit;
 
-/// <summary>The form opened in each mode (jobs 1, 4 and 7).</summary>
+/// <summary>The form opened in each mode.</summary>
 public class OpenTests
 {
    [Fact]
@@ -43,7 +43,7 @@ public class OpenTests
    }
 }
 
-/// <summary>Create, update and delete, with their rules (jobs 2, 3, 5, 6, 9 and 12).</summary>
+/// <summary>Create, update and delete, with their rules.</summary>
 public class SaveTests
 {
    static readonly (string, string)[] AllAttributes =
@@ -247,7 +247,7 @@ public class SaveTests
    }
 }
 
-/// <summary>Cancel, refresh, the field checks and the moves by key (jobs 8, 10, 11 and 13).</summary>
+/// <summary>Cancel, refresh, the field checks and the moves by key.</summary>
 public class EventTests
 {
    [Fact]
