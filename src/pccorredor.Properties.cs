@@ -113,7 +113,7 @@ namespace GeneXus.Programs
             // If the n223 indicator stays true, the flag can be treated as null even though the
             // checkbox shows unchecked.
             n223CorredorEnvioBienvenida = false;
-            AssignAttri(sPrefix, false, "A223CorredorEnvioBienvenida", (object)A223CorredorEnvioBienvenida);
+            AssignAttri(sPrefix, false, "A223CorredorEnvioBienvenida", A223CorredorEnvioBienvenida);
          }
       }
 
