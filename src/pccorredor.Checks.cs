@@ -369,7 +369,7 @@ namespace GeneXus.Programs {
                {
                   // In update or delete mode with an unchanged key and no row present, the row was
                   // removed since it was loaded, so this is reported rather than inserted again.
-                  if ( ( StringUtil.StrCmp(Gx_mode, "UPD") == 0 ) || IsDlt( ) )
+                  if ( IsUpd( ) || IsDlt( ) )
                   {
                      GX_msglist.addItem(context.GetMessage( "GXM_recdeleted", ""), 1, "PCCORREDORID");
                      AnyError = 1;
